@@ -267,9 +267,9 @@ namespace RCAddInConvertToRpcdCS
 					int dot = filePath.LastIndexOf(".");
 					string extName = filePath.Substring(dot + 1);
 					int extLength = extName.Length;
-					// Everything after the last backslash is the file name; if there is no
-					// backslash, LastIndexOf gives -1 and strt becomes 0.
-					int strt = filePath.LastIndexOf("\\") + 1; // 最後の「\」の次の文字
+					// Everything after the last directory separator is the file name; if there is
+					// no separator, LastIndexOf gives -1 and strt becomes 0.
+					int strt = filePath.LastIndexOf(Path.DirectorySeparatorChar) + 1; // 最後の区切り文字の次の文字
 					// Stem = name minus the dot and extension. Example: "C:\d\plan.dxf" has length
 					// 13, strt 5, extLength 3, so 13 - 5 - 4 = 4 characters, "plan".
 					string fileStemName = filePath.Substring(strt, length - strt - (1 + extLength));
@@ -297,10 +297,10 @@ namespace RCAddInConvertToRpcdCS
 							}
 							string	filePath2 = WriteFilesFolderTextBox.Text;
 							// Adds a separator only when the output folder does not already end
-							// with a backslash, so "C:\out" and "C:\out\" give the same path.
-							if(filePath2.LastIndexOf("\\") != filePath2.Length - 1)
+							// with one, so "C:\out" and "C:\out\" give the same path.
+							if(filePath2.LastIndexOf(Path.DirectorySeparatorChar) != filePath2.Length - 1)
 							{
-								filePath2 += "\\";
+								filePath2 += Path.DirectorySeparatorChar;
 							}
 							filePath2 += fileStemName + ".rpcd";
 							msg = "保存:" + fileStemName + ".rpcd";
