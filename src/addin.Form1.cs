@@ -102,139 +102,145 @@ namespace RCAddInConvertToRpcdCS
 		// 読み込みと変換
 		private void ExecButton_Click(object sender, System.EventArgs e)
 		{
-			LogTextBox.Clear();
-			if(!Directory.Exists(ReadFilesFolderTextBox.Text))
+			try
 			{
-				MessageBox.Show("読み込むファイルのある場所の指定が正しくありません。", "RootPro CAD API");
-				LogTextBox.AppendText("エラー");
-			}
-			else
-			{
-				string	writeFilesFolder = WriteFilesFolderTextBox.Text;
-				if(SaveCheckBox.Checked && !Directory.Exists(writeFilesFolder))
+				LogTextBox.Clear();
+				if(!Directory.Exists(ReadFilesFolderTextBox.Text))
 				{
-					MessageBox.Show("ファイルを保存する場所の指定が正しくありません。", "RootPro CAD API");
+					MessageBox.Show("読み込むファイルのある場所の指定が正しくありません。", "RootPro CAD API");
 					LogTextBox.AppendText("エラー");
 				}
 				else
 				{
-					converting = true;
-					// Disabling the form blocks a second run while this one pumps messages through
-					// DoEvents.
-					this.Enabled = false;
-
-					string[]	filePaths_djc = null;
-					string[]	filePaths_dxf = null;
-					string[]	filePaths_dwg = null;
-					string[]	filePaths_jwc = null;
-					string[]	filePaths_jww = null;
-					string[]	filePaths_sfc = null;
-					string[]	filePaths_p21 = null;
-					if(DjcCheckBox.Checked)
+					string	writeFilesFolder = WriteFilesFolderTextBox.Text;
+					if(SaveCheckBox.Checked && !Directory.Exists(writeFilesFolder))
 					{
-						filePaths_djc = SearchFile("DJC");
-					}
-					if(DxfCheckBox.Checked)
-					{
-						filePaths_dxf = SearchFile("DXF");
-					}
-					if(DwgCheckBox.Checked)
-					{
-						filePaths_dwg = SearchFile("DWG");
-					}
-					if(JwcCheckBox.Checked)
-					{
-						filePaths_jwc = SearchFile("JWC");
-					}
-					if(JwwCheckBox.Checked)
-					{
-						filePaths_jww = SearchFile("JWW");
-					}
-					if(SfcCheckBox.Checked)
-					{
-						filePaths_sfc = SearchFile("SFC");
-					}
-					if(P21CheckBox.Checked)
-					{
-						filePaths_p21 = SearchFile("P21");
-					}
-					readFilesCount = 0;
-					if(filePaths_djc != null)
-					{
-						readFilesCount += filePaths_djc.Length;
-					}
-					if(filePaths_dxf != null)
-					{
-						readFilesCount += filePaths_dxf.Length;
-					}
-					if(filePaths_dwg != null)
-					{
-						readFilesCount += filePaths_dwg.Length;
-					}
-					if(filePaths_jwc != null)
-					{
-						readFilesCount += filePaths_jwc.Length;
-					}
-					if(filePaths_jww != null)
-					{
-						readFilesCount += filePaths_jww.Length;
-					}
-					if(filePaths_sfc != null)
-					{
-						readFilesCount += filePaths_sfc.Length;
-					}
-					if(filePaths_p21 != null)
-					{
-						readFilesCount += filePaths_p21.Length;
-					}
-
-					// アドイン用ウィンドウ上で行えないと進行状況表示ウィンドウに表示されないため
-					// 進行状況表示ウィンドウを別に呼び出す
-
-					progressBarForm = new ProgressBarForm(this);
-					progressBarForm.progressBar1.Value = 0;
-					// Maximum is the total over all selected formats, so the bar fills across the
-					// whole run, not per format.
-					progressBarForm.progressBar1.Maximum = readFilesCount;
-					progressBarForm.progressBar1.Step = 1;
-					progressBarForm.counterLabel.Text = "";
-					progressBarForm.counterLabel.Visible = true;
-					progressBarForm.msgLabel.Text = "";
-					progressBarForm.msgLabel.Visible = true;
-					// The progress window is modeless and owned by this form, so it stays on top
-					// while this form is disabled.
-					progressBarForm.Show(this); // アドイン用ウィンドウをprogressBarFormのオーナーにする
-
-					// Short-circuit evaluation stops at the first format that returns false, so
-					// later formats are not processed after a stop.
-					if(filePaths_djc != null && !ReadWriteFile(filePaths_djc)
-						|| filePaths_dxf != null && !ReadWriteFile(filePaths_dxf)
-						|| filePaths_dwg != null && !ReadWriteFile(filePaths_dwg)
-						|| filePaths_jwc != null && !ReadWriteFile(filePaths_jwc)
-						|| filePaths_jww != null && !ReadWriteFile(filePaths_jww)
-						|| filePaths_sfc != null && !ReadWriteFile(filePaths_sfc)
-						|| filePaths_p21 != null && !ReadWriteFile(filePaths_p21))
-					{
-						// 中断
-						LogTextBox.AppendText("途中で処理が中断されました。");
+						MessageBox.Show("ファイルを保存する場所の指定が正しくありません。", "RootPro CAD API");
+						LogTextBox.AppendText("エラー");
 					}
 					else
 					{
-						// 完了
-						LogTextBox.AppendText("完了しました。");
+						converting = true;
+						// Disabling the form blocks a second run while this one pumps messages through
+						// DoEvents.
+						this.Enabled = false;
+
+						string[]	filePaths_djc = null;
+						string[]	filePaths_dxf = null;
+						string[]	filePaths_dwg = null;
+						string[]	filePaths_jwc = null;
+						string[]	filePaths_jww = null;
+						string[]	filePaths_sfc = null;
+						string[]	filePaths_p21 = null;
+						if(DjcCheckBox.Checked)
+						{
+							filePaths_djc = SearchFile("DJC");
+						}
+						if(DxfCheckBox.Checked)
+						{
+							filePaths_dxf = SearchFile("DXF");
+						}
+						if(DwgCheckBox.Checked)
+						{
+							filePaths_dwg = SearchFile("DWG");
+						}
+						if(JwcCheckBox.Checked)
+						{
+							filePaths_jwc = SearchFile("JWC");
+						}
+						if(JwwCheckBox.Checked)
+						{
+							filePaths_jww = SearchFile("JWW");
+						}
+						if(SfcCheckBox.Checked)
+						{
+							filePaths_sfc = SearchFile("SFC");
+						}
+						if(P21CheckBox.Checked)
+						{
+							filePaths_p21 = SearchFile("P21");
+						}
+						readFilesCount = 0;
+						if(filePaths_djc != null)
+						{
+							readFilesCount += filePaths_djc.Length;
+						}
+						if(filePaths_dxf != null)
+						{
+							readFilesCount += filePaths_dxf.Length;
+						}
+						if(filePaths_dwg != null)
+						{
+							readFilesCount += filePaths_dwg.Length;
+						}
+						if(filePaths_jwc != null)
+						{
+							readFilesCount += filePaths_jwc.Length;
+						}
+						if(filePaths_jww != null)
+						{
+							readFilesCount += filePaths_jww.Length;
+						}
+						if(filePaths_sfc != null)
+						{
+							readFilesCount += filePaths_sfc.Length;
+						}
+						if(filePaths_p21 != null)
+						{
+							readFilesCount += filePaths_p21.Length;
+						}
+
+						// アドイン用ウィンドウ上で行えないと進行状況表示ウィンドウに表示されないため
+						// 進行状況表示ウィンドウを別に呼び出す
+
+						progressBarForm = new ProgressBarForm(this);
+						progressBarForm.progressBar1.Value = 0;
+						// Maximum is the total over all selected formats, so the bar fills across the
+						// whole run, not per format.
+						progressBarForm.progressBar1.Maximum = readFilesCount;
+						progressBarForm.progressBar1.Step = 1;
+						progressBarForm.counterLabel.Text = "";
+						progressBarForm.counterLabel.Visible = true;
+						progressBarForm.msgLabel.Text = "";
+						progressBarForm.msgLabel.Visible = true;
+						// The progress window is modeless and owned by this form, so it stays on top
+						// while this form is disabled.
+						progressBarForm.Show(this); // アドイン用ウィンドウをprogressBarFormのオーナーにする
+
+						// Short-circuit evaluation stops at the first format that returns false, so
+						// later formats are not processed after a stop.
+						if(filePaths_djc != null && !ReadWriteFile(filePaths_djc)
+							|| filePaths_dxf != null && !ReadWriteFile(filePaths_dxf)
+							|| filePaths_dwg != null && !ReadWriteFile(filePaths_dwg)
+							|| filePaths_jwc != null && !ReadWriteFile(filePaths_jwc)
+							|| filePaths_jww != null && !ReadWriteFile(filePaths_jww)
+							|| filePaths_sfc != null && !ReadWriteFile(filePaths_sfc)
+							|| filePaths_p21 != null && !ReadWriteFile(filePaths_p21))
+						{
+							// 中断
+							LogTextBox.AppendText("途中で処理が中断されました。");
+						}
+						else
+						{
+							// 完了
+							LogTextBox.AppendText("完了しました。");
+						}
 					}
 				}
 			}
-			// Reached on both error and success paths; the progress window exists only when
-			// converting was set.
-			this.Enabled = true;
-			if(converting)
+			finally
 			{
-				progressBarForm.Close();
+				// Reached on error and success paths, and when an open or save throws; the progress
+				// window exists only when converting was set.
+				this.Enabled = true;
+				if(converting)
+				{
+					progressBarForm.Close();
+				}
+				converting = false;
+				// Cleared so the next run does not stop at once on a request from this run.
+				stopRequest = false;
 			}
-			converting = false;
-			// Cleared so the next run does not stop at once on a request from this run.
-			stopRequest = false;
 		}
 
 		// 読み込む図面ファイルの絶対パスを探す

@@ -115,6 +115,20 @@ namespace RCAddInConvertToRpcdCS.Tests
         }
 
         [Fact]
+        public void SaveThatThrowsLeavesTheDialogUsableAndClosable()
+        {
+            Drawings("A.DXF");
+            // A folder where the target file should be: writing it throws, even as root.
+            Directory.CreateDirectory(Path.Combine(output, "A.rpcd"));
+
+            Assert.ThrowsAny<Exception>(() => Run());
+            Assert.True(form.Enabled);
+            Assert.Empty(form.OwnedForms);
+            form.Close();
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
         public void WrongFoldersAreReportedAndTheOutputFolderOnlyWhenSaving()
         {
             string missing = Path.Combine(input, "missing");
