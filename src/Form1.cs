@@ -19,7 +19,7 @@ namespace RCAddInConvertToRpcdCS
 		public	bool stopRequest;	// 中断要求
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Button ExecButton;
-		private System.Windows.Forms.Button Button2;
+		private System.Windows.Forms.Button CloseButton;
 		private System.Windows.Forms.TextBox ReadFilesFolderTextBox;
 		private System.Windows.Forms.TextBox WriteFilesFolderTextBox;
 		private System.Windows.Forms.FolderBrowserDialog ReadFolderBrowserDlg;
@@ -301,32 +301,32 @@ namespace RCAddInConvertToRpcdCS
 								// 中断
 								return false;
 							}
-							string	filePath2 = WriteFilesFolderTextBox.Text;
+							string	writeFilePath = WriteFilesFolderTextBox.Text;
 							// Adds a separator only when the output folder does not already end
 							// with one, so "C:\out" and "C:\out\" give the same path.
-							if(filePath2.LastIndexOf(Path.DirectorySeparatorChar) != filePath2.Length - 1)
+							if(writeFilePath.LastIndexOf(Path.DirectorySeparatorChar) != writeFilePath.Length - 1)
 							{
-								filePath2 += Path.DirectorySeparatorChar;
+								writeFilePath += Path.DirectorySeparatorChar;
 							}
-							filePath2 += fileStemName + ".rpcd";
+							writeFilePath += fileStemName + ".rpcd";
 							msg = "保存:" + fileStemName + ".rpcd";
 							progressBarForm.msgLabel.Text = msg;
 
 							LogTextBox.AppendText(msg + Environment.NewLine);
 							System.Windows.Forms.Application.DoEvents();
 
-							bool fleExists = System.IO.File.Exists(filePath2);
+							bool fileExists = System.IO.File.Exists(writeFilePath);
 							bool saved = false;
 							// An existing target is written only when overwriting is enabled;
 							// otherwise the drawing stays open and unsaved.
-							if(!fleExists)
+							if(!fileExists)
 							{
-								doc.SaveAs(filePath2);
+								doc.SaveAs(writeFilePath);
 								saved = true;
 							}
 							else if(OverWriteCheckBox.Checked)
 							{
-								doc.SaveAs(filePath2);
+								doc.SaveAs(writeFilePath);
 								saved = true;
 							}
 							// Only a document that was saved is closed, so skipped drawings remain
@@ -362,11 +362,11 @@ namespace RCAddInConvertToRpcdCS
 		/// </summary>
 		private void SaveCheckBox_CheckStateChanged(object sender, System.EventArgs e)
 		{
-			bool	bl = SaveCheckBox.Checked;
-			WriteFilesFolderTextBox.Enabled		= bl;
-			WriteFolderBrowserDlgButton.Enabled	= bl;
-			OverWriteCheckBox.Enabled			= bl;
-			CloseCheckBox.Enabled				= bl;
+			bool	saveChecked = SaveCheckBox.Checked;
+			WriteFilesFolderTextBox.Enabled		= saveChecked;
+			WriteFolderBrowserDlgButton.Enabled	= saveChecked;
+			OverWriteCheckBox.Enabled			= saveChecked;
+			CloseCheckBox.Enabled				= saveChecked;
 		}
 
 		/// <summary>
@@ -389,7 +389,7 @@ namespace RCAddInConvertToRpcdCS
 		private void InitializeComponent()
 		{
 			this.ExecButton = new System.Windows.Forms.Button();
-			this.Button2 = new System.Windows.Forms.Button();
+			this.CloseButton = new System.Windows.Forms.Button();
 			this.ReadFilesFolderTextBox = new System.Windows.Forms.TextBox();
 			this.WriteFilesFolderTextBox = new System.Windows.Forms.TextBox();
 			this.ReadFolderBrowserDlg = new System.Windows.Forms.FolderBrowserDialog();
@@ -424,15 +424,15 @@ namespace RCAddInConvertToRpcdCS
 			this.ExecButton.UseVisualStyleBackColor = true;
 			this.ExecButton.Click += new System.EventHandler(this.ExecButton_Click);
 			// 
-			// Button2
+			// CloseButton
 			// 
-			this.Button2.Location = new System.Drawing.Point(411, 424);
-			this.Button2.Name = "Button2";
-			this.Button2.Size = new System.Drawing.Size(75, 23);
-			this.Button2.TabIndex = 13;
-			this.Button2.Text = "閉じる";
-			this.Button2.UseVisualStyleBackColor = true;
-			this.Button2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.CloseButton.Location = new System.Drawing.Point(411, 424);
+			this.CloseButton.Name = "CloseButton";
+			this.CloseButton.Size = new System.Drawing.Size(75, 23);
+			this.CloseButton.TabIndex = 13;
+			this.CloseButton.Text = "閉じる";
+			this.CloseButton.UseVisualStyleBackColor = true;
+			this.CloseButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			// 
 			// ReadFilesFolderTextBox
 			// 
@@ -656,7 +656,7 @@ namespace RCAddInConvertToRpcdCS
 			this.Controls.Add(this.ReadFolderBrowserDlgButton);
 			this.Controls.Add(this.WriteFilesFolderTextBox);
 			this.Controls.Add(this.ReadFilesFolderTextBox);
-			this.Controls.Add(this.Button2);
+			this.Controls.Add(this.CloseButton);
 			this.Controls.Add(this.ExecButton);
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;

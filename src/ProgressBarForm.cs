@@ -10,7 +10,7 @@ namespace RCAddInConvertToRpcdCS
 	/// </summary>
 	public class ProgressBarForm : System.Windows.Forms.Form
 	{
-		private	Form1 partForm;
+		private	Form1 ownerForm;
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Button StopButton;
 		public	System.Windows.Forms.Label counterLabel;
@@ -22,14 +22,14 @@ namespace RCAddInConvertToRpcdCS
 		{
 			InitializeComponent();
 			// Kept so the stop button can reach the form that runs the conversion.
-			partForm = form1;
+			ownerForm = form1;
 		}
 
 		private void StopButton_Click(object sender, System.EventArgs e)
 		{
 			// Only sets a flag; the conversion loop checks it between steps, so the current open
 			// or save finishes first.
-			partForm.stopRequest = true;
+			ownerForm.stopRequest = true;
 			// Disabled so the request is made once and the waiting message stays visible until the
 			// run ends.
 			StopButton.Enabled = false;

@@ -40,7 +40,7 @@ namespace RCAddInConvertToRpcdCS.Tests
                 {
                     timer.Stop();
                     shown = form.Text;
-                    ((Button)form.Controls.Find("Button2", true)[0]).PerformClick(); // 閉じる
+                    ((Button)form.Controls.Find("CloseButton", true)[0]).PerformClick(); // 閉じる
                 }
             };
             timer.Start();
