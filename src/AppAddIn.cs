@@ -3,7 +3,6 @@ using System.AddIn;
 using System.Windows.Forms;
 using RootPro;
 using RootPro.RootProCAD;
-using RootPro.RootProCAD.Command;
 
 namespace RCAddInConvertToRpcdCS
 {
@@ -97,10 +96,9 @@ namespace RCAddInConvertToRpcdCS
     {
         private void AppAddIn_Startup(Object sender, EventArgs e)
         {
-            MacroCommandCallback MacroDelegate = new MacroCommandCallback(Macro);
             // The first argument is the command's internal name and the second the text shown to
             // the user; Macro is called each time the command runs.
-            CommandManager.AddMacroCommand("RCAddInConvertToRpcdCS", "「RootPro CAD」図面ファイルに変換", MacroDelegate);
+            CommandManager.AddMacroCommand("RCAddInConvertToRpcdCS", "「RootPro CAD」図面ファイルに変換", Macro);
 
         }
         
